@@ -60,8 +60,7 @@ namespace Edge_Dev_x86_Launcher
                     Application.SetCompatibleTextRenderingDefault(false);
                     Application.Run(new Form1());
 
-                    // Form1 is expected to have written Profile.txt before it closes. If the
-                    // dialog ends without writing it, ReadAllText throws FileNotFoundException.
+                    // Form1 is expected to have written Profile.txt before it closes.
                     string Temp = File.ReadAllText(StartPoint + @"\Edge Dev x86\Profile.txt") + CommandLine;
 
                     if (Temp.Contains("--user-data-dir="))
@@ -70,7 +69,7 @@ namespace Edge_Dev_x86_Launcher
                         // Split at the first '=' only, so the part before it is the flag and the
                         // rest is the value. Remove(0, 1) drops the first character of the value,
                         // and StartPoint plus a backslash is put in front. The single quotes mark
-                        // the join and are taken out below. For example "--user-data-dir=\Profile"
+                        // the join and are taken out below. For example --user-data-dir="Profile"
                         // becomes --user-data-dir="<StartPoint>\Profile".
                         string LaunchCommand = Require[0] + "='" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1) + "'";
 
