@@ -44,7 +44,7 @@ namespace Edge_Dev_x86_Launcher
                             CommandLine.Append(" " + Split[0] + "=" + "\"" + Split[1] + "\"");
                         }
                     }
-                    else if (CommandArray[i].Contains(".pdf"))
+                    else if (CommandArray[i].Contains(".pdf") || CommandArray[i].Contains(" "))
                     {
                         CommandLine.Append(" " + "\"" + CommandArray[i] + "\"");
                     }
@@ -68,12 +68,11 @@ namespace Edge_Dev_x86_Launcher
                         string[] Require = Temp.Split(new char[] { '=' }, 2);
                         // Split at the first '=' only, so the part before it is the flag and the
                         // rest is the value. Remove(0, 1) drops the first character of the value,
-                        // and StartPoint plus a backslash is put in front. The single quotes mark
-                        // the join and are taken out below. For example --user-data-dir="Profile"
-                        // becomes --user-data-dir="<StartPoint>\Profile".
-                        string LaunchCommand = Require[0] + "='" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1) + "'";
+                        // and StartPoint plus a backslash is put in front. For example
+                        // --user-data-dir="Profile" becomes --user-data-dir="<StartPoint>\Profile".
+                        string LaunchCommand = Require[0] + "=" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1);
 
-                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand.Replace("'", ""));
+                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand);
                     }
                     else
                     {
@@ -87,9 +86,9 @@ namespace Edge_Dev_x86_Launcher
                     if (Temp.Contains("--user-data-dir="))
                     {
                         string[] Require = Temp.Split(new char[] { '=' }, 2);
-                        string LaunchCommand = Require[0] + "='" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1) + "'";
+                        string LaunchCommand = Require[0] + "=" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1);
 
-                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand.Replace("'", ""));
+                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand);
                     }
                     else
                     {

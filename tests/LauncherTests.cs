@@ -46,8 +46,8 @@ namespace Edge_Dev_x86_Launcher.Tests
         {
             string Folder = NewFolder(true);
             File.WriteAllText(Folder + "/Edge Dev x86/Profile.txt", "--user-data-dir=\"Profile\"");
-            string[] Edge = Run(Folder, "\"--lang=de DE\" \"http://x/a b?q=1\" \"/tmp/my file.pdf\" a=b=c \"LinkID=1 2\"", false);
-            Assert.Equal(new string[] { "--user-data-dir=" + Folder + "\\Profile", "--lang=de DE", "http://x/a b?q=1", "/tmp/my file.pdf", "a=b=c", "LinkID=1", "2" }, Edge);
+            string[] Edge = Run(Folder, "\"--lang=de DE\" \"http://x/a b?q=1\" \"/tmp/my file.pdf\" \"/tmp/Tom's page.html\" a=b=c \"LinkID=1 2\"", false);
+            Assert.Equal(new string[] { "--user-data-dir=" + Folder + "\\Profile", "--lang=de DE", "http://x/a b?q=1", "/tmp/my file.pdf", "/tmp/Tom's page.html", "a=b=c", "LinkID=1", "2" }, Edge);
         }
 
         [Fact]
