@@ -40,8 +40,8 @@ namespace Edge_Dev_x86_Launcher
                         {
                             // A count of 2 keeps any later '=' inside the value, so "a=b=c" gives
                             // a="b=c".
-                            string[] Split = CommandArray[i].Split(new char[] { '=' }, 2);
-                            CommandLine.Append(" " + Split[0] + "=" + "\"" + Split[1] + "\"");
+                            string[] KeyValue = CommandArray[i].Split(new char[] { '=' }, 2);
+                            CommandLine.Append(" " + KeyValue[0] + "=" + "\"" + KeyValue[1] + "\"");
                         }
                     }
                     else if (CommandArray[i].Contains(".pdf") || CommandArray[i].Contains(" "))
@@ -61,38 +61,38 @@ namespace Edge_Dev_x86_Launcher
                     Application.Run(new Form1());
 
                     // Form1 is expected to have written Profile.txt before it closes.
-                    string Temp = File.ReadAllText(StartPoint + @"\Edge Dev x86\Profile.txt") + CommandLine;
+                    string Arguments = File.ReadAllText(StartPoint + @"\Edge Dev x86\Profile.txt") + CommandLine;
 
-                    if (Temp.Contains("--user-data-dir="))
+                    if (Arguments.Contains("--user-data-dir="))
                     {
-                        string[] Require = Temp.Split(new char[] { '=' }, 2);
+                        string[] FlagAndValue = Arguments.Split(new char[] { '=' }, 2);
                         // Split at the first '=' only, so the part before it is the flag and the
                         // rest is the value. Remove(0, 1) drops the first character of the value,
                         // and StartPoint plus a backslash is put in front. For example
                         // --user-data-dir="Profile" becomes --user-data-dir="<StartPoint>\Profile".
-                        string LaunchCommand = Require[0] + "=" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1);
+                        string LaunchCommand = FlagAndValue[0] + "=" + "\"" + StartPoint + @"\" + FlagAndValue[1].Remove(0, 1);
 
                         Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand);
                     }
                     else
                     {
-                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", Temp);
+                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", Arguments);
                     }
                 }
                 else
                 {
-                    string Temp = File.ReadAllText(StartPoint + @"\Edge Dev x86\Profile.txt") + CommandLine;
+                    string Arguments = File.ReadAllText(StartPoint + @"\Edge Dev x86\Profile.txt") + CommandLine;
 
-                    if (Temp.Contains("--user-data-dir="))
+                    if (Arguments.Contains("--user-data-dir="))
                     {
-                        string[] Require = Temp.Split(new char[] { '=' }, 2);
-                        string LaunchCommand = Require[0] + "=" + "\"" + StartPoint + @"\" + Require[1].Remove(0, 1);
+                        string[] FlagAndValue = Arguments.Split(new char[] { '=' }, 2);
+                        string LaunchCommand = FlagAndValue[0] + "=" + "\"" + StartPoint + @"\" + FlagAndValue[1].Remove(0, 1);
 
                         Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", LaunchCommand);
                     }
                     else
                     {
-                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", Temp);
+                        Process.Start(StartPoint + @"\Edge Dev x86\msedge.exe", Arguments);
                     }
                 }
             }
